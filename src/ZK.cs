@@ -25,6 +25,22 @@ namespace eHRT
         axCZKEM1 = new CZKEM();    
       } 
 
+      /// <summary>
+      /// Dials the terminal, registers for its real-time events and starts polling it; false when
+      /// the terminal does not answer.
+      /// </summary>
+      public bool Connect(string ip, int port)
+      {
+        IP = ip;
+        if (!axCZKEM1.Connect_Net(ip, port))
+          return false;
+        axCZKEM1.RegEvent(axCZKEM1.MachineNumber, 65535);
+        axCZKEM1.OnAttTransactionEx += new _IZKEMEvents_OnAttTransactionExEventHandler(axCZKEM1_OnAttTransactionEx);
+        scannerThread = new System.Threading.Thread(ScanningThreadRun);
+        scannerThread.Start();
+        return true;
+      }
+
       public bool isAlive()
       {
           // Shares the lock with ActivateEvents so a health check never overlaps a log read on the
@@ -91,8 +107,8 @@ namespace eHRT
 
       public void Dispose()
       {
-          // scannerThread is null unless something started the scanner, in which case Abort
-          // throws.
+          // scannerThread is started by a successful Connect; a session that never connected has
+          // none, and Abort throws.
           scannerThread.Abort();
       }
       #endregion
