@@ -13,7 +13,7 @@ namespace eHRT
     {
         public static void Register()
         {
-            string folder = Path.GetDirectoryName(typeof(MonoSchemaResources).Assembly.Location);
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
             AppDomain.CurrentDomain.ResourceResolve += (sender, args) =>
                 args.Name.StartsWith("System.Data.Resources.", StringComparison.Ordinal)
                     ? Assembly.LoadFrom(Path.Combine(folder, "EntityFramework.dll"))
