@@ -17,10 +17,10 @@ namespace eHRT.Tests
             return dc;
         }
 
-        Tuple<int, int, DateTime, string> Next(int seconds = 5)
+        Tuple<int, int, DateTime, string> Next()
         {
             Tuple<int, int, DateTime, string> e;
-            Assert.True(events.TryTake(out e, TimeSpan.FromSeconds(seconds)), "no clock-in arrived");
+            Assert.True(events.TryTake(out e, TimeSpan.FromSeconds(5)), "no clock-in arrived");
             return e;
         }
 
