@@ -25,7 +25,7 @@ namespace MySql.Data.MySqlClient
 
         protected override DbProviderManifest GetDbProviderManifest(string manifestToken)
         {
-            return new MySqlProviderManifest(manifestToken);
+            return new MySqlProviderManifest();
         }
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
@@ -65,7 +65,7 @@ namespace MySql.Data.MySqlClient
             { PrimitiveTypeKind.String, "varchar" }, { PrimitiveTypeKind.DateTime, "datetime" },
         };
 
-        public MySqlProviderManifest(string token) : base(XmlReader.Create(new StringReader(Xml)))
+        public MySqlProviderManifest() : base(XmlReader.Create(new StringReader(Xml)))
         {
         }
 
