@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 
 namespace eHRT
@@ -13,7 +14,7 @@ namespace eHRT
        
       public delegate void rtEvent([System.Runtime.InteropServices.InAttribute()] int user, [System.Runtime.InteropServices.InAttribute()] int workcode, DateTime time, String device);
       public event rtEvent rtEventDevice;
-      private Dictionary<string, ZK> zkDic = new Dictionary<string, ZK>();
+      private ConcurrentDictionary<string, ZK> zkDic = new ConcurrentDictionary<string, ZK>();
       private Dictionary<string, dispositivo> deviceDic = new Dictionary<string, dispositivo>();
       private System.Threading.Thread connectionThread = null;
       private System.Threading.Thread isAliveThread = null;
@@ -22,7 +23,7 @@ namespace eHRT
       
       public DeviceControl(dispositivo[] devices)
       {
-        foreach (var item in devices)
+        foreach (var item in devices ?? new dispositivo[0])
         {  
           // Add throws on a duplicate IP, so two devices sharing an address stop construction; a
           // null ip also throws here.
@@ -71,8 +72,7 @@ namespace eHRT
         }
       public void Connect()
       {
-        // zkDic is also changed by isAlive on the other thread with no lock, so both loops touch
-        // the same dictionary concurrently.
+        // zkDic is also changed by isAlive on the other thread, so it is a concurrent dictionary.
         foreach (var device in deviceDic.Values)
         {
           ZK zkDevice = null;
@@ -82,14 +82,15 @@ namespace eHRT
           if (!zkDic.TryGetValue(device.ip, out zkDevice))
           {
             zkDevice = new ZK();
+            // The handler is attached before Connect starts polling, so no record is lost.
+            zkDevice.OnTransaction += new ZK.UpdateRT(zk_OnTransaction);
               
             // Port 4370 is fixed here; the device's puerto value is not used.
             if(zkDevice.Connect(device.ip, 4370))
             {
-                zkDevice.OnTransaction += new ZK.UpdateRT(zk_OnTransaction);
                 // The session is stored only after the handler is attached, so a stored session
                 // always raises events.
-                zkDic.Add(device.ip, zkDevice);
+                zkDic.TryAdd(device.ip, zkDevice);
             }
           }
         }
@@ -108,7 +109,7 @@ namespace eHRT
             if (!bal)
             {
                 zkDevice.Dispose();
-                zkDic.Remove(device.ip);
+                zkDic.TryRemove(device.ip, out zkDevice);
             }
           } 
         }

@@ -63,11 +63,10 @@ namespace eHRT
             }
             else
             {
-                // The surnames are joined with no separator, e.g. "Ana"+"Ruiz"+"Gil" shows as
-                // "AnaRuizGil"; the bytes are re-read as UTF-8 to repair text stored with the
-                // wrong encoding.
-                rtItem.Name = System.Text.Encoding.UTF8.GetString(Encoding.GetEncoding("iso-8859-1").GetBytes(u.nombre + u.primer_apellido + u.segundo_apellido));
-                rtItem.Message = Encoding.UTF8.GetString(Encoding.GetEncoding("iso-8859-1").GetBytes(u.comentario));
+                // The name and surnames are joined with spaces, e.g. "Ana Ruiz Gil"; the bytes are
+                // re-read as UTF-8 to repair text stored with the wrong encoding.
+                rtItem.Name = System.Text.Encoding.UTF8.GetString(Encoding.GetEncoding("iso-8859-1").GetBytes(u.nombre + " " + u.primer_apellido + " " + u.segundo_apellido));
+                rtItem.Message = Encoding.UTF8.GetString(Encoding.GetEncoding("iso-8859-1").GetBytes(u.comentario ?? ""));
                 rtItem.Workcode = w.nombre;
                 rtItem.Time = time;
                 lastTTS = rtItem.Message;

@@ -47,6 +47,9 @@ namespace eHRT.Tests
                 user.segundo_apellido = "Gil";
                 user.comentario = "Buenos dÃ­as";
                 db.AddTousuarios(user);
+                var silent = usuario.Createusuario(0, "Ana");
+                silent.numero_usuario = 1002;
+                db.AddTousuarios(silent);
                 var reason = incidencia.Createincidencia(0, "Entrada");
                 reason.numero_entrada = 12;
                 db.AddToincidencias(reason);
@@ -61,6 +64,7 @@ namespace eHRT.Tests
         {
             Seed(Device("Apagada", 1, null), Device("Borrada", 0, DateTime.Now));
             Assert.Null(model.getAllDevices());
+            new DeviceControl(model.getAllDevices()).Dispose();
 
             Seed(Device("Puerta", 0, null));
             Assert.Equal(new[] { "Puerta" }, model.getAllDevices().Select(d => d.nombre));
@@ -81,12 +85,16 @@ namespace eHRT.Tests
                     terminal.Send("1001,0,0,1,2026,12,13,9,30,15,12");
                     RTGrid row;
                     Assert.True(rows.TryTake(out row, TimeSpan.FromSeconds(10)), "no row arrived");
-                    Assert.Equal("JoséRuizGil", row.Name);
+                    Assert.Equal("José Ruiz Gil", row.Name);
                     Assert.Equal("Buenos días", row.Message);
                     Assert.Equal("Entrada", row.Workcode);
                     Assert.Equal("Puerta", row.Device);
                     Assert.Equal(new DateTime(2026, 12, 13, 9, 30, 15), row.Time);
                     Assert.Equal("Buenos días", model.GetLastTTS());
+
+                    terminal.Send("1002,0,0,1,2026,12,13,9,31,0,12");
+                    Assert.True(rows.TryTake(out row, TimeSpan.FromSeconds(10)), "a user with no message gave no row");
+                    Assert.Equal("", row.Message);
                 }
                 finally
                 {

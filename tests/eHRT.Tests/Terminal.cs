@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -27,9 +26,6 @@ namespace eHRT.Tests
             Task<TcpClient> accept = listener.AcceptTcpClientAsync();
             Assert.True(accept.Wait(TimeSpan.FromSeconds(seconds)), "the program did not dial the terminal");
             session = accept.Result;
-            // DeviceControl attaches its handler only once ZK.Connect has returned; a record sent
-            // before that is lost, so the terminal lets the session settle first.
-            Thread.Sleep(1000);
         }
 
         public void Send(string record)
