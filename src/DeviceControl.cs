@@ -105,8 +105,7 @@ namespace eHRT
           {  
             // A failed check disposes the session and removes it, which lets Connect open a fresh
             // one on its next pass.
-            bool bal = zkDevice.isAlive();
-            if (!bal)
+            if (!zkDevice.isAlive())
             {
                 zkDevice.Dispose();
                 zkDic.TryRemove(device.ip, out zkDevice);
