@@ -47,10 +47,10 @@ namespace eHRT
           // same COM object.
           lock (this)
           {
-              string name = null;
-              axCZKEM1.GetDeviceIP( axCZKEM1.MachineNumber, ref name );
+              string ip = null;
+              axCZKEM1.GetDeviceIP( axCZKEM1.MachineNumber, ref ip );
               // A null IP after the call is treated as a lost connection.
-              if (name == null)
+              if (ip == null)
                   return false;
               return true;      
         }
