@@ -59,6 +59,9 @@ namespace eHRT.Tests
                 try
                 {
                     terminal.Accept();
+                    // A record that arrives shows the session is stored, so Dispose finds it.
+                    terminal.Send("1001,0,0,1,2026,12,13,9,29,0,12");
+                    Next();
                 }
                 finally
                 {
